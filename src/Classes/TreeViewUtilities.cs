@@ -1,0 +1,74 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Windows.Forms;
+
+namespace _zennoTra.Classes
+{
+    internal class TreeViewUtilities
+    {
+        /// <summary>
+        /// Adds one tree per selected profile path to the view. A saved profile with a matching
+        /// path is reused; each non-matching saved profile appends a tree built from disk to the
+        /// profile being built.
+        /// </summary>
+        public static void GetTreeViewData(TreeView treeViewDisplay, List<Profile> savedProfiles, ListBox SelectedProfiles, ListBox Logs)
+        {
+            foreach (string profile in SelectedProfiles.Items)
+            {
+                DirectoryInfo profileDir = new DirectoryInfo(profile);
+
+                TreeNode[] directories2;
+                Profile creatingProfile = new Profile();
+                if (savedProfiles.Count >= 1)
+                {
+                    foreach (Profile savedProfile in savedProfiles)
+                    {
+                        if (savedProfile.Src_Profile_Dir == profile)
+                        {
+                            creatingProfile = savedProfile;
+                        }
+                        else //If this saved profile doesn't match, create a new directory tree for it without saving it.
+                        {
+                            creatingProfile.ProfileTreeNode.Nodes.Add(Utilities.CreateDirectoryTree(profileDir, Logs)); //trust the source and not the list<profile>
+                        }
+                    }
+                }
+                else
+                {
+                    creatingProfile.ProfileTreeNode.Nodes.Add(Utilities.CreateDirectoryTree(profileDir, Logs));
+                }
+
+                // Nodes are copied to an array because AddRange takes an array, not a collection.
+                directories2 = new TreeNode[creatingProfile.ProfileTreeNode.Nodes.Count];
+                creatingProfile.ProfileTreeNode.Nodes.CopyTo(directories2, 0);
+                treeViewDisplay.Nodes.AddRange(directories2); //display in GUI
+
+            }
+        }
+
+        public static List<string> DirectoryTreeToListString(TreeNode treeNode)
+        {
+
+            List<string> allItems = new List<string>();
+            foreach (TreeNode node in treeNode.Nodes)
+            {
+            }
+
+            return allItems;
+        }
+
+        /// <summary>
+        /// Moves the selection up one parent per level to the root and returns it; SelectedNode
+        /// must not be null. A node at level 2 takes two steps.
+        /// </summary>
+        public static TreeNode getFirstNodeInSelectedNode(TreeView treeViewData)
+        {
+            int startingLevel = treeViewData.SelectedNode.Level;
+            for (int i = startingLevel; i > 0; i--)
+            {
+                treeViewData.SelectedNode = treeViewData.SelectedNode.Parent;
+            }
+            return treeViewData.SelectedNode;
+        }
+    }
+}
