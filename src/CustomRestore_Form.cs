@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using _zennoTra.Classes;
+using _zennoTra.Forms;
 
 namespace _zennoTra;
 

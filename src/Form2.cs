@@ -11,6 +11,7 @@ using _zennoTra.Classes.Firefox;
 using _zennoTra.Classes.EdgeClassic;
 using _zennoTra.Classes.Edge;
 using _zennoTra.Classes.ProfileManagement;
+using _zennoTra.Forms;
 using System.Diagnostics;
 using System.Windows.Forms;
 using System.Reflection;
@@ -99,6 +100,9 @@ namespace _zennoTra
             Classes.Globals.gListBoxSelectedFolders = aListBoxSelectedFolders;
             Classes.Globals.gListBoxAvailableFiles = aListBoxAvailableFiles;
             Classes.Globals.gListBoxSelectedFiles = aListBoxSelectedFiles;
+            Classes.Globals.gCheckboxFirefox = aCheckBoxFirefox;
+            Classes.Globals.gCheckboxEdgeClassic = aCheckBoxEdgeClassic;
+            Classes.Globals.gCheckboxEdge = aCheckBoxEdge;
 
             Classes.Updates.Check(true);
         }

@@ -2,9 +2,9 @@ using System.Diagnostics;
 using System.Windows.Forms;
 using System.ComponentModel;
 
-namespace _zennoTra.Classes
+namespace _zennoTra.Classes.Chrome
 {
-    class Chrome
+    partial class Chrome
     {
 
         public static void IsRunningCheck(BackgroundWorker Backgroundworker1)

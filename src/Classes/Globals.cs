@@ -15,5 +15,9 @@ namespace _zennoTra.Classes
         public static ListBox gListBoxSelectedFolders;
         public static ListBox gListBoxAvailableFiles;
         public static ListBox gListBoxSelectedFiles;
+
+        public static CheckBox gCheckboxFirefox;
+        public static CheckBox gCheckboxEdgeClassic;
+        public static CheckBox gCheckboxEdge;
     }
 }

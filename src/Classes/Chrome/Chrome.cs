@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace _zennoTra.Classes.Chrome
 {
-    class Chrome
+    partial class Chrome
     {
 
         /// <summary>
