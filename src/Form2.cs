@@ -519,7 +519,7 @@ namespace _zennoTra
             // at least once. Only then does a Profile exist for it in SavedProfiles with folders
             // and files filled in. The help tooltip tells the user the same thing, and the red
             // border marks the combo box.
-            if (aListBoxSelectedProfiles.Items.Count != aComboBoxProfiles.Items.Count && !advancedViewToolStripMenuItem.Checked)
+            if (aListBoxSelectedProfiles.Items.Count != SavedProfiles.Count(p => aListBoxSelectedProfiles.Items.Contains(p.Src_Profile_Dir)) && !advancedViewToolStripMenuItem.Checked)
             {
                 aPanelaComboboxProfilesRedBorder.Visible = true;
                 ValidationResult = false;
@@ -558,6 +558,7 @@ namespace _zennoTra
             // RunWorkerAsync.
             aTextBoxDestinationDir_Static = aTextBoxDestinationDir.Text;
             aTextBoxSourceDir_Static = aTextBoxSourceDir.Text;
+            Logs.DefaultLogStoreDirectory = aTextBoxDestinationDir_Static;
 
             // sw is started but never reset. A second transfer in the same session measures
             // elapsed time from the first start, which inflates the time-remaining estimate.

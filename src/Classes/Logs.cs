@@ -12,8 +12,7 @@ namespace _zennoTra.Classes
         static public string FullDirectory_UsedInErrorDetails;
         static public bool ThereWasAnError = false;
         /// <summary>
-        /// Read once when the class is first used; later changes to the destination text box are
-        /// not seen here.
+        /// The destination folder; Form2 sets it each time a backup starts.
         /// </summary>
         public static string DefaultLogStoreDirectory = (Form2.aTextBoxDestinationDir_Static) ?? "";
 

@@ -56,6 +56,28 @@ namespace zennoTra.Tests
             }
         }
 
+        /// <summary>
+        /// A fake drive D: holding Users\Ann (default folders, a QuickBooks file, Outlook, Thunderbird,
+        /// Chrome and Firefox data) and Users\Bob; returns the folder that holds "D:".
+        /// </summary>
+        public static string MakeSourceDrive()
+        {
+            string root = TempFolder();
+            string ann = root + "/D:/Users/Ann/";
+            MakeFile(ann, "Desktop\\note.txt");
+            MakeFile(ann, "Documents\\letter.txt", "Dear Bob");
+            MakeFile(ann, "Projects\\plan.txt");
+            MakeFile(ann, "company.qbw");
+            MakeFile(ann, "AppData\\Local\\Microsoft\\Outlook\\mail.pst");
+            MakeFile(ann, "AppData\\Roaming\\Thunderbird\\profiles.ini");
+            MakeFile(ann, "AppData\\Local\\Google\\Chrome\\User Data\\Default\\Bookmarks", "{}");
+            MakeFile(ann, "AppData\\Roaming\\Mozilla\\Firefox\\profiles.ini", "[General]\nStartWithLastProfile=1\n");
+            MakeFile(ann, "AppData\\Roaming\\Mozilla\\Firefox\\Profiles\\x.default\\prefs.js");
+            MakeFile(root + "/D:/Users/Bob/", "Documents\\bob.txt");
+            MakeFile(root + "/D:/", "Data\\root.txt");
+            return root;
+        }
+
         /// <summary>A new empty folder under the temporary folder.</summary>
         public static string TempFolder()
         {

@@ -37,7 +37,7 @@ namespace _zennoTra.Classes.ProfileManagement
             {
                 foreach (FileInfo qbw in Files_qbw)
                 {
-                    SelectedFiles.Items.Add(ProfileDotDirectory_Name + "\\" + qbw);
+                    SelectedFiles.Items.Add(ProfileDotDirectory_Name + "\\" + qbw.Name);
                 }
             }
 
@@ -45,7 +45,7 @@ namespace _zennoTra.Classes.ProfileManagement
             {
                 foreach (FileInfo qbw in Files_qbd)
                 {
-                    SelectedFiles.Items.Add(ProfileDotDirectory_Name + "\\" + qbw);
+                    SelectedFiles.Items.Add(ProfileDotDirectory_Name + "\\" + qbw.Name);
                 }
             }
         }
@@ -118,7 +118,7 @@ namespace _zennoTra.Classes.ProfileManagement
                 Profile.ContainsOutlook = true;
                 foreach (FileInfo file in Files_pst)
                 {
-                    SelectedFiles.Items.Add(Profile.Src_Profile_Dir + @"\AppData\Local\Microsoft\Outlook\" + file);
+                    SelectedFiles.Items.Add(Profile.Src_Profile_Dir + @"\AppData\Local\Microsoft\Outlook\" + file.Name);
                 }
             }
         }
