@@ -45,6 +45,25 @@ namespace zennoTra.Tests
             return shown;
         }
 
+        /// <summary>Runs trigger, which opens a modal dialog of type T, and acts on the dialog once it is shown.</summary>
+        public static void OnDialog<T>(Action<T> act, Action trigger) where T : Form
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form open in Application.OpenForms)
+                {
+                    if (!(open is T dialog) || !dialog.Visible) continue;
+                    timer.Stop();
+                    act(dialog);
+                    return;
+                }
+            };
+            timer.Start();
+            try { trigger(); }
+            finally { timer.Stop(); timer.Dispose(); }
+        }
+
         public static void PumpUntil(Func<bool> done, int seconds = 60)
         {
             var end = DateTime.Now.AddSeconds(seconds);
