@@ -633,9 +633,6 @@ namespace _zennoTra
             if (advancedViewToolStripMenuItem.Checked)
             {
 
-                TreeNode SelectedFirstNode = Classes.TreeViewUtilities.getFirstNodeInSelectedNode(aTreeViewData);
-                int SelectedProfileIndex = Utilities.FindProfile(SavedProfiles, aTextBoxSourceDir + $"\\{SelectedFirstNode.Text}");
-
 
                 foreach (Profile SelectedProfile in SavedProfiles)
                 {
@@ -1649,12 +1646,21 @@ namespace _zennoTra
             {
 
                 DirectoryInfo dii = new DirectoryInfo(listItem);
-                Profile TempProfile = new Profile();
+                // A profile never chosen in the (hidden) combo box is created and saved as a choice
+                // there does, so that the worker finds it with its browser settings.
+                if (Utilities.FindProfile(SavedProfiles, listItem) == -1)
+                {
+                    aComboBoxProfiles_Click(sender, e);
+                    aComboBoxProfiles.SelectedItem = listItem;
+                    aComboBoxProfiles_SelectionChangeCommitted(sender, e);
+                }
+                Profile TempProfile = SavedProfiles[Utilities.FindProfile(SavedProfiles, listItem)];
 
                 TreeNode RootNode = new TreeNode();
                 // The directory tree for one profile is wrapped in a temporary root. Its children
                 // are then copied out so that each profile becomes a top-level node.
                 RootNode.Nodes.Add(Utilities.CreateDirectoryTree(dii, aListBoxLogs));
+                TempProfile.ProfileTreeNode = RootNode;
                 TreeNode[] tn = new TreeNode[RootNode.Nodes.Count];
 
                 RootNode.Nodes.CopyTo(tn, 0);

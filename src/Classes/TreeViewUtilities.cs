@@ -46,12 +46,20 @@ namespace _zennoTra.Classes
             }
         }
 
+        /// <summary>
+        /// The paths of the ticked folders below the node. A ticked folder is copied whole, so the
+        /// folders below it are not listed again.
+        /// </summary>
         public static List<string> DirectoryTreeToListString(TreeNode treeNode)
         {
 
             List<string> allItems = new List<string>();
             foreach (TreeNode node in treeNode.Nodes)
             {
+                if (node.Checked)
+                    allItems.Add((string)node.Tag);
+                else
+                    allItems.AddRange(DirectoryTreeToListString(node));
             }
 
             return allItems;
