@@ -13,7 +13,8 @@ namespace _zennoTra
         {
             Costura.AssemblyLoader.Attach();
             Application.EnableVisualStyles();
-            Application.SetCompatibleTextRenderingDefault(false);
+            // Text rendering stays the compatible (GDI+) default: with the other one Mono sizes the
+            // status labels too short and leaves their text undrawn.
             Application.Run(new Form2());
         }
     }
