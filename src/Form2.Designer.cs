@@ -292,7 +292,6 @@ namespace _zennoTra
             this.toolStripMenuItem1.Name = "toolStripMenuItem1";
             this.toolStripMenuItem1.Size = new System.Drawing.Size(46, 20);
             this.toolStripMenuItem1.Text = "Tools";
-            this.toolStripMenuItem1.Visible = false;
             // 
             // advancedViewToolStripMenuItem
             // 

@@ -14,6 +14,7 @@ namespace zennoTra.Tests
             var window = new MainWindow();
             window.LoadProfiles(drive + "/D:\\Users");
             window.SelectProfile("Ann");
+            Assert.True(window.Control<ToolStripMenuItem>("toolStripMenuItem1").Available);
             window.Control<ToolStripMenuItem>("advancedViewToolStripMenuItem").PerformClick();
             Assert.True(window.Control<TreeView>("aTreeViewData").Visible);
             Click(window.Form, "AButtonLoadData_Click");
