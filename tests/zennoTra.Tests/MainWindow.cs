@@ -36,10 +36,8 @@ namespace zennoTra.Tests
         /// <summary>Moves the profile whose path ends with name to the selected list (">>").</summary>
         public string SelectProfile(string name)
         {
-            var available = List("aListBoxAvailableProfiles");
-            foreach (string item in available.Items)
-                if (item.EndsWith(name)) { available.SelectedItem = item; break; }
-            string chosen = (string)available.SelectedItem;
+            Pick("aListBoxAvailableProfiles", name);
+            string chosen = (string)List("aListBoxAvailableProfiles").SelectedItem;
             Click(Form, "aButtonSelectProfile_Click");
             return chosen;
         }
@@ -48,7 +46,7 @@ namespace zennoTra.Tests
         public void Pick(string list, string name)
         {
             foreach (string item in List(list).Items)
-                if (item.EndsWith(name)) List(list).SelectedItem = item;
+                if (item.EndsWith(name)) { List(list).SelectedItem = item; break; }
         }
 
         /// <summary>Opens the "Select Files/Folders" combo box and chooses the profile.</summary>
