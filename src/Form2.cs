@@ -560,9 +560,7 @@ namespace _zennoTra
             aTextBoxSourceDir_Static = aTextBoxSourceDir.Text;
             Logs.DefaultLogStoreDirectory = aTextBoxDestinationDir_Static;
 
-            // sw is started but never reset. A second transfer in the same session measures
-            // elapsed time from the first start, which inflates the time-remaining estimate.
-            sw.Start();
+            sw.Restart();
             aTimer3EstimateTimeRemaining.Start();
             aPictureboxDestinationDirError.Visible = false;
             aPictureBoxSourceDirError.Visible = false;
