@@ -322,15 +322,14 @@ public class CustomRestore_Form : Form
         e.Effect = DragDropEffects.Move;
         var point = aListBoxDestinationProfiles.PointToClient(new Point(e.X, e.Y));
         var index = aListBoxDestinationProfiles.IndexFromPoint(point);
-        var selectedItem = aListBoxDestinationProfiles.SelectedItem;
-        // If nothing is selected here, the dragged item is assumed to be the one selected in the
-        // available list. This lets a drag from that list preview its slot live.
-        if (selectedItem == null)
-            selectedItem = aListBoxAvailableProfiles.SelectedItem;
+        // Only the dragged item moves while hovering, and only when it is already in this list; one
+        // dragged from the available list moves across in DragDrop.
+        var selectedItem = e.Data.GetData(DataFormats.StringFormat);
         // Keeps hover reordering away from index 0 when a root exists. IndexFromPoint returns -1
         // over empty space, which this test also rejects.
         var num = ContainsRoot ? 1 : 0;
-        if (index < num || index >= aListBoxDestinationProfiles.Items.Count + 1)
+        if (index < num || index >= aListBoxDestinationProfiles.Items.Count + 1 ||
+            !aListBoxDestinationProfiles.Items.Contains(selectedItem))
             return;
         aListBoxDestinationProfiles.Items.Remove(selectedItem);
         aListBoxDestinationProfiles.Items.Insert(index, selectedItem);
@@ -408,9 +407,10 @@ public class CustomRestore_Form : Form
         e.Effect = DragDropEffects.Move;
         var point = aListBoxAvailableProfiles.PointToClient(new Point(e.X, e.Y));
         var index = aListBoxAvailableProfiles.IndexFromPoint(point);
-        var selectedItem = aListBoxAvailableProfiles.SelectedItem;
+        var selectedItem = e.Data.GetData(DataFormats.StringFormat);
         var num = ContainsRoot ? 1 : 0;
-        if (index < num || index >= aListBoxAvailableProfiles.Items.Count + 1)
+        if (index < num || index >= aListBoxAvailableProfiles.Items.Count + 1 ||
+            !aListBoxAvailableProfiles.Items.Contains(selectedItem))
             return;
         aListBoxAvailableProfiles.Items.Remove(selectedItem);
         aListBoxAvailableProfiles.Items.Insert(index, selectedItem);
@@ -422,7 +422,7 @@ public class CustomRestore_Form : Form
         var point = aListBoxAvailableProfiles.PointToClient(new Point(e.X, e.Y));
         var num = aListBoxAvailableProfiles.IndexFromPoint(point);
         // A drop on empty space or on the first row lands at index 1 when a root exists, otherwise
-        // at index 0.
+        // at index 0; never past the end of the list.
         if (num == -1 || num == 0)
             num = ContainsRoot ? 1 : 0;
         if (aListBoxAvailableProfiles.Items.Contains(e.Data.GetData(DataFormats.StringFormat)))
@@ -431,14 +431,14 @@ public class CustomRestore_Form : Form
             if (!selectedItem.ToString().Contains("(Root)"))
             {
                 aListBoxAvailableProfiles.Items.Remove(selectedItem);
-                aListBoxAvailableProfiles.Items.Insert(num, selectedItem);
+                aListBoxAvailableProfiles.Items.Insert(Math.Min(num, aListBoxAvailableProfiles.Items.Count), selectedItem);
             }
         }
         else
         {
             var selectedItem2 = aListBoxDestinationProfiles.SelectedItem;
             aListBoxDestinationProfiles.Items.Remove(selectedItem2);
-            aListBoxAvailableProfiles.Items.Insert(num, selectedItem2);
+            aListBoxAvailableProfiles.Items.Insert(Math.Min(num, aListBoxAvailableProfiles.Items.Count), selectedItem2);
         }
     }
 

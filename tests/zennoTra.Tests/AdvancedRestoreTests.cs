@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -81,6 +82,53 @@ namespace zennoTra.Tests
             destination.SelectedIndex = 2;
             Click(dialog, "aButtonRestoreProfileUp_Click");
             Assert.Equal(new[] { "Bob", "Ann" }, destination.Items.Cast<string>().Skip(1));
+        }
+
+        /// <summary>Drags item over a row of the named list (a row past the last: the empty space below) and drops it there.</summary>
+        static void Drag(CustomRestore_Form dialog, string item, string list, int row)
+        {
+            var box = Get<ListBox>(dialog, list);
+            var at = box.PointToScreen(row < box.Items.Count ? box.GetItemRectangle(row).Location + new Size(3, 3) : new Point(3, box.ClientSize.Height - 3));
+            var args = new DragEventArgs(new DataObject(item), 0, at.X, at.Y, DragDropEffects.Move, DragDropEffects.None);
+            Call(dialog, list + "_DragOver", box, args);
+            Call(dialog, list + "_DragDrop", box, args);
+        }
+
+        [Fact]
+        public void DragAndDropMovesTheDraggedProfileOnlyAndKeepsTheRootFirst()
+        {
+            string backup = TempFolder() + "/E:\\Backup";
+            foreach (string name in new[] { "Carl", "Dave", "Eve" })
+                Directory.CreateDirectory(backup.Replace('\\', '/') + "/Users/" + name);
+            var dialog = new CustomRestore_Form(new() { "D:", "D:\\Users\\Ann", "D:\\Users\\Bob" }, "D:\\Users", backup, new());
+            dialog.Show();
+            Click(dialog, "aButtonGetSourceProfiles_Click");
+            var destination = Get<ListBox>(dialog, "aListBoxDestinationProfiles");
+            var available = Get<ListBox>(dialog, "aListBoxAvailableProfiles");
+            string root = (string)destination.Items[0];
+
+            available.SelectedItem = "Carl";
+            Drag(dialog, "Carl", "aListBoxDestinationProfiles", 1);
+            Assert.Equal(new[] { root, "Carl", "Ann", "Bob" }, destination.Items.Cast<string>());
+            Assert.DoesNotContain("Carl", available.Items.Cast<string>());
+
+            available.ClearSelected();
+            destination.SelectedItem = "Ann";
+            Drag(dialog, "Ann", "aListBoxAvailableProfiles", 1);
+            Assert.Equal("Ann", available.Items[1]);
+            Assert.Equal(new[] { root, "Carl", "Bob" }, destination.Items.Cast<string>());
+
+            destination.SelectedIndex = 0;
+            available.SelectedItem = "Eve";
+            Drag(dialog, "Eve", "aListBoxDestinationProfiles", 1);
+            Assert.Equal(new[] { root, "Eve", "Carl", "Bob" }, destination.Items.Cast<string>());
+
+            var emptyAvailable = Dialog();
+            emptyAvailable.Show();
+            Click(emptyAvailable, "aButtonGetSourceProfiles_Click");
+            Get<ListBox>(emptyAvailable, "aListBoxDestinationProfiles").SelectedItem = "Ann";
+            Drag(emptyAvailable, "Ann", "aListBoxAvailableProfiles", 0);
+            Assert.Equal(new[] { "Ann" }, Get<ListBox>(emptyAvailable, "aListBoxAvailableProfiles").Items.Cast<string>());
         }
 
         [Fact]
