@@ -696,8 +696,9 @@ namespace _zennoTra
 
 
             // The Cancel button is disabled by aButtonCancel_Click before CancelAsync. Its Enabled
-            // state therefore tells a normal finish apart from a user cancel.
-            if (aButtonCancel.Enabled)
+            // state therefore tells a normal finish apart from a user cancel; a finish with a
+            // worker error is no complete transfer either.
+            if (aButtonCancel.Enabled && e.Error == null)
             {
                 progressBar1.Value = 100;
                 progressBar1.Update();
@@ -733,7 +734,7 @@ namespace _zennoTra
             else
             {
 
-                aLabelStatus.Text = "Transfer Cancelled!";
+                aLabelStatus.Text = e.Error == null ? "Transfer Cancelled!" : "Transfer Failed! " + e.Error.Message;
                 aButtonCancel.Enabled = false;
                 UserInput(true);
                 PowerHelper.ResetSystemDefault();
@@ -1065,10 +1066,11 @@ namespace _zennoTra
                 string ErrorMessage = "File name/path is too long ";
                 Logs.Create(Logs.DefaultLogStoreDirectory, ErrorMessage, PathTooLongException);
             }
-            catch (IOException)
+            catch (IOException IOException)
             {
                 string Errormessage = "Some files from OneDrive were not able to be transferred." +
                     "Probably because they are not stored locally.";
+                Logs.Create(Logs.DefaultLogStoreDirectory, Errormessage + " " + IOException.Message, IOException);
             }
 
             catch (Exception Exceptionnotused)

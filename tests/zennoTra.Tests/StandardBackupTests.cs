@@ -157,6 +157,10 @@ namespace zennoTra.Tests
             Assert.Equal(NativeMethods.EXECUTION_STATE.ES_CONTINUOUS,
                 NativeMethods.SetThreadExecutionState(NativeMethods.EXECUTION_STATE.ES_CONTINUOUS));
 
+            File.WriteAllText(drive + "/E:/file", "not a folder");
+            window.Backup(drive + "/E:\\file");
+            Assert.StartsWith("Transfer Failed!", window.Control<Label>("aLabelStatus").Text);
+
             string record = Path.Combine(TempFolder(), "shutdown.txt");
             System.Environment.SetEnvironmentVariable("ZENNOTRA_SHUTDOWN_RECORD", record);
             window.Control<CheckBox>("aCheckboxShutdown").Checked = true;
