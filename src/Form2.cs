@@ -823,14 +823,13 @@ namespace _zennoTra
                         if (CustomRestoreList.Count == aListBoxSelectedProfiles.Items.Count && isSelected)
                         {
                             i = -1;
-                            // This finds the profile's position in the selected list by substring
-                            // match on Name, and that position indexes CustomRestoreList. The two
-                            // lists must therefore be in the same order. If no item contains the
-                            // name, i ends on the last index.
+                            // This finds the profile's position in the selected list by its
+                            // source folder, and that position indexes CustomRestoreList. The two
+                            // lists must therefore be in the same order.
                             foreach (string item in aListBoxSelectedProfiles.Items)
                             {
                                 i++;
-                                if (item.Contains(SelectedProfile.Name))
+                                if (item == SelectedProfile.Src_Profile_Dir)
                                     break;
                             }
 
@@ -838,7 +837,7 @@ namespace _zennoTra
                             // This strips "<destination>\Users\" to leave only the target profile
                             // name. A Root destination, which has no such prefix, is kept
                             // unchanged.
-                            SelectedProfile.Name_CustomRestore = CustomRestoreList[i].Replace(aTextBoxDestinationDir.Text + @"\Users\", "");
+                            SelectedProfile.Name_CustomRestore = CustomRestoreList[i].Replace(aTextBoxDestinationDir_Static + @"\Users\", "");
                         }
 
 
