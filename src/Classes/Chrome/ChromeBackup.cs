@@ -46,9 +46,8 @@ namespace _zennoTra.Classes.Chrome
                         if (!backgroundWorker1.CancellationPending)
                         {
                             Globals.gWorkingFile = Path.GetFileName(profile.Src_Profile_Dir + chromeProfile.Files[i]);
-                            // The file name is removed from the destination path to get its
-                            // folder. Each occurrence of that name in the path is removed.
-                            string destinationFolder = (_destinationProfile + chromeProfile.Files[i]).Replace(Globals.gWorkingFile, "");
+                            // The destination path less its file name is the file's folder.
+                            string destinationFolder = Path.GetDirectoryName(_destinationProfile + chromeProfile.Files[i]);
 
                             FileCopy(profile.Src_Profile_Dir + chromeProfile.Files[i], _destinationProfile + chromeProfile.Files[i], destinationFolder);
                         }

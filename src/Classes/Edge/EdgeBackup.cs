@@ -43,9 +43,8 @@ namespace _zennoTra.Classes.Edge
                         if (!backgroundWorker1.CancellationPending)
                         {
                             Globals.gWorkingFile = Path.GetFileName(profile.Src_Profile_Dir + edgeProfile.Files[i]);
-                            // The file name is removed from the destination path to get its
-                            // folder. Each occurrence of that name in the path is removed.
-                            string destinationFolder = (_destinationProfile + edgeProfile.Files[i]).Replace(Globals.gWorkingFile,"");
+                            // The destination path less its file name is the file's folder.
+                            string destinationFolder = Path.GetDirectoryName(_destinationProfile + edgeProfile.Files[i]);
 
                             FileCopy(profile.Src_Profile_Dir + edgeProfile.Files[i], _destinationProfile + edgeProfile.Files[i], destinationFolder);
                         }

@@ -49,9 +49,8 @@ namespace _zennoTra.Classes.Firefox
                            
                             Globals.gWorkingFile = Path.GetFileName(profile.Src_Profile_Dir + firefoxProfile.Files[i]);
                             // The folder is found by removing the file name from the full
-                            // destination path. Each occurrence of that name in the path is
-                            // removed, not only the last one.
-                            string destinationFolder = (_destinationProfile + firefoxProfile.Files[i]).Replace(Globals.gWorkingFile,"");
+                            // destination path.
+                            string destinationFolder = Path.GetDirectoryName(_destinationProfile + firefoxProfile.Files[i]);
 
                             FileCopy(profile.Src_Profile_Dir + firefoxProfile.Files[i], _destinationProfile + firefoxProfile.Files[i], destinationFolder);
                         }
