@@ -27,7 +27,9 @@ namespace _zennoTra.Classes
             proc.OutputDataReceived +=
                 (object sender, DataReceivedEventArgs e) =>
                 {
-                    output = output + Environment.NewLine + e.Data;
+                    // The end of the stream comes as null data and adds no line.
+                    if (e.Data != null)
+                        output = output + Environment.NewLine + e.Data;
                 };
             // Lines are only raised after BeginOutputReadLine, so attaching the handler after
             // Start loses nothing.
@@ -35,7 +37,8 @@ namespace _zennoTra.Classes
             proc.ErrorDataReceived +=
                 (object sender, DataReceivedEventArgs e) =>
                 {
-                    err = err + Environment.NewLine + e.Data;
+                    if (e.Data != null)
+                        err = err + Environment.NewLine + e.Data;
                 };
             proc.BeginErrorReadLine();
             proc.WaitForExit();

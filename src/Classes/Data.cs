@@ -288,9 +288,11 @@ namespace _zennoTra.Classes
                     SelectedFiles.Items.Add(profile.Files[i].ToString());
                 }
             }
-            // Only the Chrome checkbox is restored; the other browser checkboxes keep their
-            // current state.
+            // Every browser checkbox is restored, so none keeps the previous profile's state.
             ChromeCheckBox.Checked = profile.TransferChrome;
+            Globals.gCheckboxFirefox.Checked = profile.TransferFirefox;
+            Globals.gCheckboxEdgeClassic.Checked = profile.TransferEdgeClassic;
+            Globals.gCheckboxEdge.Checked = profile.TransferEdge;
         }
 
         /// <summary>

@@ -7,9 +7,8 @@ namespace _zennoTra.Classes
     internal class TreeViewUtilities
     {
         /// <summary>
-        /// Adds one tree per selected profile path to the view. A saved profile with a matching
-        /// path is reused; each non-matching saved profile appends a tree built from disk to the
-        /// profile being built.
+        /// Adds one tree per selected profile path to the view, built once from disk. A saved
+        /// profile with a matching path is reused to hold it; otherwise a new profile holds it.
         /// </summary>
         public static void GetTreeViewData(TreeView treeViewDisplay, List<Profile> savedProfiles, ListBox SelectedProfiles, ListBox Logs)
         {
@@ -27,11 +26,8 @@ namespace _zennoTra.Classes
                         {
                             creatingProfile = savedProfile;
                         }
-                        else //If this saved profile doesn't match, create a new directory tree for it without saving it.
-                        {
-                            creatingProfile.ProfileTreeNode.Nodes.Add(Utilities.CreateDirectoryTree(profileDir, Logs)); //trust the source and not the list<profile>
-                        }
                     }
+                    creatingProfile.ProfileTreeNode.Nodes.Add(Utilities.CreateDirectoryTree(profileDir, Logs)); //trust the source and not the list<profile>
                 }
                 else
                 {

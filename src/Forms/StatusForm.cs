@@ -12,6 +12,7 @@ namespace _zennoTra.Forms
         public StatusForm(string _status)
         {
             InitializeComponent();
+            aLabelStatus.Text = _status;
         }
 
         private void StatusForm_Load(object sender, EventArgs e)
