@@ -82,7 +82,7 @@ namespace _zennoTra.Classes
                 ExcludedFoldersList.Add("PerfLogs");
                 ExcludedFoldersList.Add("Program Files");
                 ExcludedFoldersList.Add("Program Files (x86)");
-                ExcludedFoldersList.Add("Program Data");
+                ExcludedFoldersList.Add("ProgramData");
                 ExcludedFoldersList.Add("Recovery");
                 ExcludedFoldersList.Add("SendTo");
                 ExcludedFoldersList.Add("SWTOOLS");

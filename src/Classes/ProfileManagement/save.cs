@@ -60,9 +60,8 @@ namespace _zennoTra.Classes.ProfileManagement
 
                 if (savedProfiles[ProfileIndex].Name == null)
                 {
-                     // A profile with no name takes it from its source path minus the source root
-                     // and a backslash. For example, "D:\Old" with "D:\Old\Users\Ann" gives
-                     // "Users\Ann".
+                     // A profile with no name takes it from its source path minus the source folder
+                     // and a backslash. For example, "D:\Users" with "D:\Users\Ann" gives "Ann".
                      savedProfiles[ProfileIndex].Name = savedProfiles[ProfileIndex].Src_Profile_Dir.Replace(SourceDir.Text + "\\", "");
                 }
 
