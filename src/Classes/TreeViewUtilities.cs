@@ -18,21 +18,14 @@ namespace _zennoTra.Classes
 
                 TreeNode[] directories2;
                 Profile creatingProfile = new Profile();
-                if (savedProfiles.Count >= 1)
+                foreach (Profile savedProfile in savedProfiles)
                 {
-                    foreach (Profile savedProfile in savedProfiles)
+                    if (savedProfile.Src_Profile_Dir == profile)
                     {
-                        if (savedProfile.Src_Profile_Dir == profile)
-                        {
-                            creatingProfile = savedProfile;
-                        }
+                        creatingProfile = savedProfile;
                     }
-                    creatingProfile.ProfileTreeNode.Nodes.Add(Utilities.CreateDirectoryTree(profileDir, Logs)); //trust the source and not the list<profile>
                 }
-                else
-                {
-                    creatingProfile.ProfileTreeNode.Nodes.Add(Utilities.CreateDirectoryTree(profileDir, Logs));
-                }
+                creatingProfile.ProfileTreeNode.Nodes.Add(Utilities.CreateDirectoryTree(profileDir, Logs)); //trust the source and not the list<profile>
 
                 // Nodes are copied to an array because AddRange takes an array, not a collection.
                 directories2 = new TreeNode[creatingProfile.ProfileTreeNode.Nodes.Count];
