@@ -9,11 +9,10 @@ namespace _zennoTra.Classes.Chrome
 
         /// <summary>
         /// The check uses the name "chrome", because GetProcessesByName expects a name without
-        /// ".exe". The proc array is not used.
+        /// ".exe".
         /// </summary>
         public static void CheckIfRunning(BackgroundWorker Backgroundworker1)
         {
-            Process[] proc = Process.GetProcessesByName("chrome.exe");
             if (Process.GetProcessesByName("chrome").Length > 0)
             {
                 DialogResult dr = MessageBox.Show("Can't transfer Chrome settings when Google Chrome is running. Please close Google Chrome then click Ok to continue.", "Google Chrome is open", MessageBoxButtons.OKCancel);

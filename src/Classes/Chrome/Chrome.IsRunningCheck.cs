@@ -10,9 +10,9 @@ namespace _zennoTra.Classes.Chrome
         public static void IsRunningCheck(BackgroundWorker Backgroundworker1)
         {
             // if chrome is running, show msg
-            Process[] results1 = Process.GetProcessesByName("chrome");
+            Process[] chromeProcesses = Process.GetProcessesByName("chrome");
             // OK does nothing and Chrome is not rechecked.
-            if (results1.Length > 0)
+            if (chromeProcesses.Length > 0)
             {
                 var result = MessageBox.Show("Can't backup Chrome settings when Google Chrome is running. Please close Google Chrome then click Ok to continue.", "Google Chrome is open", MessageBoxButtons.OKCancel);
                 if (result == DialogResult.OK)
