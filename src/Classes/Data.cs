@@ -38,10 +38,10 @@ namespace _zennoTra.Classes
         {
             // Nothing is written unless FindProfile returns a non-negative index for the active
             // profile's source folder.
-            int dot_index = Utilities.FindProfile(savedProfiles, Form2.ActiveProfile.Src_Profile_Dir);
-            if(dot_index >= 0)
+            int profileIndex = Utilities.FindProfile(savedProfiles, Form2.ActiveProfile.Src_Profile_Dir);
+            if(profileIndex >= 0)
             {
-                _SaveDataToProfile(dot_index, savedProfiles, SelectedFolders, SelectedFiles, SourceDir, DestinationDir, AdvancedRestore, ChromeCheckBox, FireFoxBox, EdgeClassicBox, EdgeBox);
+                _SaveDataToProfile(profileIndex, savedProfiles, SelectedFolders, SelectedFiles, SourceDir, DestinationDir, AdvancedRestore, ChromeCheckBox, FireFoxBox, EdgeClassicBox, EdgeBox);
             }
         }
 
@@ -107,40 +107,40 @@ namespace _zennoTra.Classes
             
         }
 
-        private static void GetDefaultFolders(string ProfileDotDirectory_Name, ListBox SelectedFolders)
+        private static void GetDefaultFolders(string ProfileDir, ListBox SelectedFolders)
         {
             // Adds only the default folders that exist, as full paths, in the order of
             // DefaultFoldersList.
             List<string> DefaultProfileFolders = Filters.DefaultFoldersList;
             for (int i = 0; i < DefaultProfileFolders.Count; i++)
             {
-                DirectoryInfo folder = new DirectoryInfo(ProfileDotDirectory_Name + "\\" + DefaultProfileFolders[i]);
+                DirectoryInfo folder = new DirectoryInfo(ProfileDir + "\\" + DefaultProfileFolders[i]);
                 if (folder.Exists)
                 {
-                    SelectedFolders.Items.Add($"{ProfileDotDirectory_Name + "\\" + DefaultProfileFolders[i]}");
+                    SelectedFolders.Items.Add(ProfileDir + "\\" + DefaultProfileFolders[i]);
                 }
             }
         }
 
-        private static void FindQuickbooksData(string ProfileDotDirectory_Name, ListBox SelectedFiles)
+        private static void FindQuickbooksData(string ProfileDir, ListBox SelectedFiles)
         {
-            DirectoryInfo profileInfo = new DirectoryInfo(ProfileDotDirectory_Name);
+            DirectoryInfo profileInfo = new DirectoryInfo(ProfileDir);
             // Searches only the profile's top folder, not subfolders, and throws if the profile
             // folder does not exist.
-            FileInfo[] profileInfo_files_1 = profileInfo.GetFiles("*.qbw");
-            FileInfo[] profileInfo_files_2 = profileInfo.GetFiles("*.qbd");
-            if (profileInfo_files_1 != null)
+            FileInfo[] qbwFiles = profileInfo.GetFiles("*.qbw");
+            FileInfo[] qbdFiles = profileInfo.GetFiles("*.qbd");
+            if (qbwFiles != null)
             {
-                foreach (FileInfo file in profileInfo_files_1)
+                foreach (FileInfo file in qbwFiles)
                 {
-                    SelectedFiles.Items.Add($"{ProfileDotDirectory_Name + "\\" + file.ToString()}");
+                    SelectedFiles.Items.Add(ProfileDir + "\\" + file.ToString());
                 }
             }
-            if (profileInfo_files_2 != null)
+            if (qbdFiles != null)
             {
-                foreach (FileInfo file in profileInfo_files_2)
+                foreach (FileInfo file in qbdFiles)
                 {
-                    SelectedFiles.Items.Add($"{ProfileDotDirectory_Name + "\\" + file.ToString()}");
+                    SelectedFiles.Items.Add(ProfileDir + "\\" + file.ToString());
                 }
             }
         }
@@ -152,8 +152,8 @@ namespace _zennoTra.Classes
         /// </summary>
         private static void FindWebBrowserData(Profile SavedProfile, ListBox SelectedFolders, CheckBox ChromeCheckBox)
         {
-            string ProfileDotDirectory_Name = SavedProfile.Src_Profile_Dir;
-            DirectoryInfo WebBrowserChromeDir = new DirectoryInfo(ProfileDotDirectory_Name + "\\AppData\\Local\\Google\\Chrome\\User Data");
+            string ProfileDir = SavedProfile.Src_Profile_Dir;
+            DirectoryInfo WebBrowserChromeDir = new DirectoryInfo(ProfileDir + "\\AppData\\Local\\Google\\Chrome\\User Data");
             if (WebBrowserChromeDir.Exists)
             {
                 ChromeCheckBox.Enabled = true;
@@ -161,7 +161,7 @@ namespace _zennoTra.Classes
                 SavedProfile.ContainsChrome = true;
                 SavedProfile.TransferChrome = true;
             }
-            DirectoryInfo WebBrowserFirefoxDir = new DirectoryInfo(ProfileDotDirectory_Name + "\\AppData\\Roaming\\Mozilla\\Firefox");
+            DirectoryInfo WebBrowserFirefoxDir = new DirectoryInfo(ProfileDir + "\\AppData\\Roaming\\Mozilla\\Firefox");
             if (WebBrowserFirefoxDir.Exists)
             {
                 Globals.gCheckboxFirefox.Enabled = true;
@@ -169,7 +169,7 @@ namespace _zennoTra.Classes
                 SavedProfile.ContainsFirefox = true;
                 SavedProfile.TransferFirefox = true;
             }
-            DirectoryInfo WebBrowserEdgeClassicDir = new DirectoryInfo(ProfileDotDirectory_Name + "\\AppData\\Local\\Packages\\Microsoft.MicrosoftEdge_8wekyb3d8bbwe\\AC\\MicrosoftEdge\\User\\Default\\DataStore\\Data");
+            DirectoryInfo WebBrowserEdgeClassicDir = new DirectoryInfo(ProfileDir + "\\AppData\\Local\\Packages\\Microsoft.MicrosoftEdge_8wekyb3d8bbwe\\AC\\MicrosoftEdge\\User\\Default\\DataStore\\Data");
             if (WebBrowserEdgeClassicDir.Exists)
             {
                 Globals.gCheckboxEdgeClassic.Enabled = true;
@@ -177,7 +177,7 @@ namespace _zennoTra.Classes
                 SavedProfile.ContainsEdgeClassic = true;
                 SavedProfile.TransferEdgeClassic = true;
             }
-            DirectoryInfo WebBrowserEdgeDir = new DirectoryInfo(ProfileDotDirectory_Name + "\\AppData\\Local\\Microsoft\\Edge\\User Data");
+            DirectoryInfo WebBrowserEdgeDir = new DirectoryInfo(ProfileDir + "\\AppData\\Local\\Microsoft\\Edge\\User Data");
             if (WebBrowserEdgeDir.Exists)
             {
                 Globals.gCheckboxEdge.Enabled = true;
@@ -195,64 +195,64 @@ namespace _zennoTra.Classes
         /// </summary>
         private static void FindOutlookData(Profile Profile, ListBox SelectedFiles, CheckBox OutlookProfiles)
         {
-            FileInfo[] outlookData = null;
+            FileInfo[] pstFiles = null;
             try
             {
-                DirectoryInfo outlook_pst = new DirectoryInfo(Profile.Src_Profile_Dir + "\\AppData\\Local\\Microsoft\\Outlook");
-                outlookData = outlook_pst.GetFiles("*.pst");
+                DirectoryInfo pstDir = new DirectoryInfo(Profile.Src_Profile_Dir + "\\AppData\\Local\\Microsoft\\Outlook");
+                pstFiles = pstDir.GetFiles("*.pst");
             }
             catch
             {
 
             }
-            if (outlookData != null)
+            if (pstFiles != null)
             {
                 Profile.ContainsOutlook = true;
-                foreach (FileInfo file in outlookData)
+                foreach (FileInfo file in pstFiles)
                 {
-                    SelectedFiles.Items.Add($"{Profile.Src_Profile_Dir + "\\AppData\\Local\\Microsoft\\Outlook" + "\\" + file.ToString()}");
+                    SelectedFiles.Items.Add(Profile.Src_Profile_Dir + "\\AppData\\Local\\Microsoft\\Outlook" + "\\" + file.ToString());
                     OutlookProfiles.Enabled = true;
                 }
             }
 
-            DirectoryInfo outlook_pst2 = new DirectoryInfo(Profile.Src_Profile_Dir + "\\AppData\\Local\\Microsoft\\Outlook");
-            FileInfo[] outlookData2 = null;
+            DirectoryInfo ostDir = new DirectoryInfo(Profile.Src_Profile_Dir + "\\AppData\\Local\\Microsoft\\Outlook");
+            FileInfo[] ostFiles = null;
             
             try
             {
-                outlookData2 = outlook_pst2.GetFiles("*.ost");
+                ostFiles = ostDir.GetFiles("*.ost");
             }
-            catch(Exception ex)
+            catch
             {
 
             }
-            if (outlookData2 != null)
+            if (ostFiles != null)
             {
                 Profile.ContainsOutlook = true;
-                foreach (FileInfo file in outlookData2)
+                foreach (FileInfo file in ostFiles)
                 {
-                    SelectedFiles.Items.Add($"{Profile.Src_Profile_Dir + "\\AppData\\Local\\Microsoft\\Outlook" + "\\" + file.ToString()}");
+                    SelectedFiles.Items.Add(Profile.Src_Profile_Dir + "\\AppData\\Local\\Microsoft\\Outlook" + "\\" + file.ToString());
                     OutlookProfiles.Enabled = true;
                 }
             }
 
-            DirectoryInfo outlook_pst3 = new DirectoryInfo(Profile.Src_Profile_Dir + "\\AppData\\Local\\Microsoft\\Outlook");
-            FileInfo[] outlookData3 = null;
+            DirectoryInfo nstDir = new DirectoryInfo(Profile.Src_Profile_Dir + "\\AppData\\Local\\Microsoft\\Outlook");
+            FileInfo[] nstFiles = null;
             
             try
             {
-                 outlookData3 = outlook_pst3.GetFiles("*.nst");
+                 nstFiles = nstDir.GetFiles("*.nst");
             }
-            catch (Exception ex)
+            catch
             {
 
             }
-            if (outlookData3 != null)
+            if (nstFiles != null)
             {
                 Profile.ContainsOutlook = true;
-                foreach (FileInfo file in outlookData3)
+                foreach (FileInfo file in nstFiles)
                 {
-                    SelectedFiles.Items.Add($"{Profile.Src_Profile_Dir + "\\AppData\\Local\\Microsoft\\Outlook" + "\\" + file.ToString()}");
+                    SelectedFiles.Items.Add(Profile.Src_Profile_Dir + "\\AppData\\Local\\Microsoft\\Outlook" + "\\" + file.ToString());
                     OutlookProfiles.Enabled = true;
                 }
             }
@@ -261,14 +261,14 @@ namespace _zennoTra.Classes
 
         }
 
-        private static void FindThunderbirdData(string ProfileDotDirectory_Name, ListBox SelectedFolders)
+        private static void FindThunderbirdData(string ProfileDir, ListBox SelectedFolders)
         {
-            DirectoryInfo outlookDir = new DirectoryInfo(ProfileDotDirectory_Name + "\\AppData\\Roaming\\Thunderbird");
-            bool dirExists = outlookDir.Exists;
+            DirectoryInfo thunderbirdDir = new DirectoryInfo(ProfileDir + "\\AppData\\Roaming\\Thunderbird");
+            bool dirExists = thunderbirdDir.Exists;
             if (dirExists)
             {
                 // Adds the whole Thunderbird folder rather than single mail files.
-                SelectedFolders.Items.Add($"{ProfileDotDirectory_Name + "\\AppData\\Roaming\\Thunderbird"}");
+                SelectedFolders.Items.Add(ProfileDir + "\\AppData\\Roaming\\Thunderbird");
             }
         }
 
@@ -278,14 +278,14 @@ namespace _zennoTra.Classes
             {
                 for (int i = 0; i < profile.Folders.Count; i++)
                 {
-                    SelectedFolders.Items.Add(profile.Folders[i].ToString());
+                    SelectedFolders.Items.Add(profile.Folders[i]);
                 }
             }
             if (profile.Files != null)
             {
                 for (int i = 0; i < profile.Files.Count; i++)
                 {
-                    SelectedFiles.Items.Add(profile.Files[i].ToString());
+                    SelectedFiles.Items.Add(profile.Files[i]);
                 }
             }
             // Every browser checkbox is restored, so none keeps the previous profile's state.
@@ -301,18 +301,18 @@ namespace _zennoTra.Classes
         /// </summary>
         public static void LoadExcludedList(bool GetFilesAlso, bool IsRootProfile, ListBox AvailableFolders, ListBox AvailableFiles, ListBox SelectedFolders, ListBox SelectedFiles, ComboBox comboboxProfiles, ListBox ExcludedFolders, ListBox ExcludedFiles)
         {
-            string rootADir;
-            rootADir = comboboxProfiles.SelectedItem.ToString();
+            string rootDir;
+            rootDir = comboboxProfiles.SelectedItem.ToString();
             // A bare drive such as "C:" means the current folder on that drive, so a backslash is
             // added to list the drive root.
-            if(rootADir.EndsWith(":"))
+            if(rootDir.EndsWith(":"))
             {
-                rootADir = rootADir + "\\";
+                rootDir = rootDir + "\\";
             }
             // Read before the boxes are cleared, so if listing throws, the boxes keep their old
             // contents.
-            string[] directories = Directory.GetDirectories(rootADir, "*");
-            string[] InUseFiles = Directory.GetFiles(rootADir, "*");
+            string[] directories = Directory.GetDirectories(rootDir, "*");
+            string[] files = Directory.GetFiles(rootDir, "*");
             AvailableFolders.Items.Clear();
             AvailableFiles.Items.Clear();
             ExcludedFolders.Items.Clear();
@@ -342,13 +342,13 @@ namespace _zennoTra.Classes
             // way.
             if (GetFilesAlso)
             {
-                for (int i = 0; i < InUseFiles.Length; i++)
+                for (int i = 0; i < files.Length; i++)
                 {
-                    if (!ExcludedFiles.Items.Contains(InUseFiles[i]))
+                    if (!ExcludedFiles.Items.Contains(files[i]))
                     {
-                        if (!SelectedFiles.Items.Contains(InUseFiles[i]))
+                        if (!SelectedFiles.Items.Contains(files[i]))
                         {
-                            AvailableFiles.Items.Add(InUseFiles[i]);
+                            AvailableFiles.Items.Add(files[i]);
                         }
                     }
                 }

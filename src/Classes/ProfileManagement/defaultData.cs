@@ -9,27 +9,27 @@ namespace _zennoTra.Classes.ProfileManagement
         /// <summary>
         /// Add default folders to the SelectedFolders list box.
         /// </summary>
-        public static void GetFolders(string ProfileDotDirectory_Name, ListBox SelectedFolders)
+        public static void GetFolders(string ProfileDir, ListBox SelectedFolders)
         {
             // Appends each default folder that exists under the profile; the list box is neither
             // cleared nor checked for duplicates here.
             List<string> DefaultFoldersList = Filters.DefaultFoldersList;
             for (int i = 0; i < DefaultFoldersList.Count; i++)
             {
-                DirectoryInfo myDirectory = new DirectoryInfo(ProfileDotDirectory_Name + "\\" + DefaultFoldersList[i]);
+                DirectoryInfo myDirectory = new DirectoryInfo(ProfileDir + "\\" + DefaultFoldersList[i]);
                 bool directoryExists = myDirectory.Exists;
                 if (directoryExists)
                 {
-                    SelectedFolders.Items.Add(ProfileDotDirectory_Name + "\\" + DefaultFoldersList[i]);
+                    SelectedFolders.Items.Add(ProfileDir + "\\" + DefaultFoldersList[i]);
                 }
             }
         }
 
-        public static void Quickbooks(string ProfileDotDirectory_Name, ListBox SelectedFiles)
+        public static void Quickbooks(string ProfileDir, ListBox SelectedFiles)
         {
             // Searches only the top level of the profile folder. A three-letter pattern such as
             // "*.qbw" also matches longer extensions that start with it.
-            var CurrentDir = new DirectoryInfo(ProfileDotDirectory_Name);
+            var CurrentDir = new DirectoryInfo(ProfileDir);
             FileInfo[] Files_qbw = CurrentDir.GetFiles("*.qbw");
             FileInfo[] Files_qbd = CurrentDir.GetFiles("*.qbd");
 
@@ -37,15 +37,15 @@ namespace _zennoTra.Classes.ProfileManagement
             {
                 foreach (FileInfo qbw in Files_qbw)
                 {
-                    SelectedFiles.Items.Add(ProfileDotDirectory_Name + "\\" + qbw.Name);
+                    SelectedFiles.Items.Add(ProfileDir + "\\" + qbw.Name);
                 }
             }
 
             if (Files_qbd != null)
             {
-                foreach (FileInfo qbw in Files_qbd)
+                foreach (FileInfo qbd in Files_qbd)
                 {
-                    SelectedFiles.Items.Add(ProfileDotDirectory_Name + "\\" + qbw.Name);
+                    SelectedFiles.Items.Add(ProfileDir + "\\" + qbd.Name);
                 }
             }
         }
@@ -54,9 +54,9 @@ namespace _zennoTra.Classes.ProfileManagement
         {
             // Checkboxes and profile flags are only turned on here, never off, so callers must
             // reset them first.
-            var ProfileDotDirectory_Name = SavedProfile.Src_Profile_Dir;
+            var ProfileDir = SavedProfile.Src_Profile_Dir;
             //CHECK FOR CHROME
-            DirectoryInfo myChromeDirectory = new DirectoryInfo(ProfileDotDirectory_Name + @"\AppData\Local\Google\Chrome\User Data");
+            DirectoryInfo myChromeDirectory = new DirectoryInfo(ProfileDir + @"\AppData\Local\Google\Chrome\User Data");
             bool Chromeexists = myChromeDirectory.Exists;
             if (Chromeexists)
             {
@@ -66,7 +66,7 @@ namespace _zennoTra.Classes.ProfileManagement
                 SavedProfile.TransferChrome = true;
             }
             //CHECK FOR FIREFOX
-            DirectoryInfo myFirefoxDirectory = new DirectoryInfo(ProfileDotDirectory_Name + @"\AppData\Roaming\Mozilla\Firefox");
+            DirectoryInfo myFirefoxDirectory = new DirectoryInfo(ProfileDir + @"\AppData\Roaming\Mozilla\Firefox");
             bool Firefoxexists = myFirefoxDirectory.Exists;
             if (Firefoxexists)
             {
@@ -76,7 +76,7 @@ namespace _zennoTra.Classes.ProfileManagement
                 SavedProfile.TransferFirefox = true;
             }
             //CHECK FOR EDGE-CLASSIC
-            DirectoryInfo myEdgeClassicDirectory = new DirectoryInfo(ProfileDotDirectory_Name + @"\AppData\Local\Packages\Microsoft.MicrosoftEdge_8wekyb3d8bbwe\AC\MicrosoftEdge\User\Default\DataStore\Data");
+            DirectoryInfo myEdgeClassicDirectory = new DirectoryInfo(ProfileDir + @"\AppData\Local\Packages\Microsoft.MicrosoftEdge_8wekyb3d8bbwe\AC\MicrosoftEdge\User\Default\DataStore\Data");
             // Edge Classic is detected by its packaged-app data folder.
             bool EdgeClassicexists = myEdgeClassicDirectory.Exists;
             if (EdgeClassicexists)
@@ -87,7 +87,7 @@ namespace _zennoTra.Classes.ProfileManagement
                 SavedProfile.TransferEdgeClassic = true;
             }
             //CHECK FOR EDGE
-            DirectoryInfo myEdgeDirectory = new DirectoryInfo(ProfileDotDirectory_Name + @"\AppData\Local\Microsoft\Edge\User Data");
+            DirectoryInfo myEdgeDirectory = new DirectoryInfo(ProfileDir + @"\AppData\Local\Microsoft\Edge\User Data");
             bool Edgeexists = myEdgeDirectory.Exists;
             if (Edgeexists)
             {
@@ -123,15 +123,15 @@ namespace _zennoTra.Classes.ProfileManagement
             }
         }
 
-        public static void Thunderbird(string ProfileDotDirectory_Name, ListBox SelectedFolders)
+        public static void Thunderbird(string ProfileDir, ListBox SelectedFolders)
         {
             //CHECK FOR Thunderbird
-            DirectoryInfo myDirectory = new DirectoryInfo(ProfileDotDirectory_Name + @"\AppData\Roaming\Thunderbird");
+            DirectoryInfo myDirectory = new DirectoryInfo(ProfileDir + @"\AppData\Roaming\Thunderbird");
             bool directoryExists = myDirectory.Exists;
             if (directoryExists)
             {
                 // The whole Thunderbird folder is selected rather than single files.
-                SelectedFolders.Items.Add(ProfileDotDirectory_Name + @"\AppData\Roaming\Thunderbird");
+                SelectedFolders.Items.Add(ProfileDir + @"\AppData\Roaming\Thunderbird");
             }
         }
     }

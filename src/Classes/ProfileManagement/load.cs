@@ -57,7 +57,7 @@ namespace _zennoTra.Classes.ProfileManagement
                 {
                     for (int i = 0; i < SavedProfile.Folders.Count; i++)
                     {
-                        SelectedFolders.Items.Add(SavedProfile.Folders[i].ToString());
+                        SelectedFolders.Items.Add(SavedProfile.Folders[i]);
                     }
                 }
 
@@ -65,7 +65,7 @@ namespace _zennoTra.Classes.ProfileManagement
                 {
                     for (int i = 0; i < SavedProfile.Files.Count; i++)
                     {
-                        SelectedFiles.Items.Add(SavedProfile.Files[i].ToString());
+                        SelectedFiles.Items.Add(SavedProfile.Files[i]);
                     }
                 }
 

@@ -30,18 +30,10 @@ namespace _zennoTra.Classes.ProfileManagement
           
                 // The four browser check boxes are copied onto the profile. Each flag follows its
                 // own box.
-                Dictionary<string, bool> checkboxStates = new Dictionary<string, bool>
-                {
-                    { "Chrome", ChromeCheckBox.Checked },
-                    { "Firefox", FireFoxCheckBox.Checked },
-                    { "EdgeClassic", EdgeClassicCheckBox.Checked },
-                    { "Edge", EdgeCheckBox.Checked }
-                };
-
-                savedProfiles[ProfileIndex].TransferChrome = checkboxStates["Chrome"];
-                savedProfiles[ProfileIndex].TransferFirefox = checkboxStates["Firefox"];
-                savedProfiles[ProfileIndex].TransferEdgeClassic = checkboxStates["EdgeClassic"];
-                savedProfiles[ProfileIndex].TransferEdge = checkboxStates["Edge"];
+                savedProfiles[ProfileIndex].TransferChrome = ChromeCheckBox.Checked;
+                savedProfiles[ProfileIndex].TransferFirefox = FireFoxCheckBox.Checked;
+                savedProfiles[ProfileIndex].TransferEdgeClassic = EdgeClassicCheckBox.Checked;
+                savedProfiles[ProfileIndex].TransferEdge = EdgeCheckBox.Checked;
 
                 if (SelectedFolders.Items != null)
                 {
