@@ -7,7 +7,7 @@ namespace _zennoTra.Classes.Edge
 {
     class EdgeBackup
     {
-        public delegate void DelDirectoryCopy(string SourceDir, string DestDir, bool Dubdirs);
+        public delegate void DelDirectoryCopy(string SourceDir, string DestDir, bool CopySubDirs);
         public delegate void DelFileCopy(string SourceFileName, string DestFileName, string DestFolderName);
 
         /// <summary>

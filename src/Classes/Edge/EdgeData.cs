@@ -36,7 +36,7 @@ namespace _zennoTra.Classes.Edge
                     List<string> folders = new List<string>();
                     folders.Add("\\AppData\\Local\\Microsoft\\Edge\\User Data\\" + directory.Name + "\\Sync Data");
 
-                    EdgeProfile tmpPro = new EdgeProfile()
+                    EdgeProfile edgeProfile = new EdgeProfile()
                     {
                         Name = directory.Name,
                     };
@@ -46,7 +46,7 @@ namespace _zennoTra.Classes.Edge
                     {
                         if (File.Exists(profile.Src_Profile_Dir + file))
                         {
-                            tmpPro.Files.Add(file);
+                            edgeProfile.Files.Add(file);
                         }
                     }
 
@@ -54,11 +54,11 @@ namespace _zennoTra.Classes.Edge
                     {
                         if (Directory.Exists(profile.Src_Profile_Dir + folder))
                         {
-                            tmpPro.Folders.Add(folder);
+                            edgeProfile.Folders.Add(folder);
                         }
                     }
 
-                    edgeProfileDirectories.Add(tmpPro);
+                    edgeProfileDirectories.Add(edgeProfile);
                 }
             }
 

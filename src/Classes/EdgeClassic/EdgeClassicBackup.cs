@@ -6,7 +6,7 @@ namespace _zennoTra.Classes.EdgeClassic
 {
     class EdgeClassicBackup
     {
-        public delegate void DelDirectoryCopy(string SourceDir, string DestDir, bool Dubdirs);
+        public delegate void DelDirectoryCopy(string SourceDir, string DestDir, bool CopySubDirs);
 
         /// <summary>
         /// Copies the Edge Classic data store as one directory tree. It takes no file copier,
@@ -22,7 +22,7 @@ namespace _zennoTra.Classes.EdgeClassic
                 }
 
                 // if _advancedRestore, set destination dir to custom instead of root data
-                string ACTUAL_TARGERT_DIR = Profile.AdvancedRestore ?
+                string targetDir = Profile.AdvancedRestore ?
                  
                       profile.Custom_Destination_Profile_Dir :profile.Destination_Profile_Dir;
                 
@@ -43,7 +43,7 @@ namespace _zennoTra.Classes.EdgeClassic
                 // custom directory.
                 DirectoryCopy(
                     profile.Src_Profile_Dir + "\\AppData\\Local\\Packages\\Microsoft.MicrosoftEdge_8wekyb3d8bbwe\\AC\\MicrosoftEdge\\User\\Default\\DataStore\\Data",
-                    ACTUAL_TARGERT_DIR + "\\AppData\\Local\\Packages\\Microsoft.MicrosoftEdge_8wekyb3d8bbwe\\AC\\MicrosoftEdge\\User\\Default\\DataStore\\Data", true);
+                    targetDir + "\\AppData\\Local\\Packages\\Microsoft.MicrosoftEdge_8wekyb3d8bbwe\\AC\\MicrosoftEdge\\User\\Default\\DataStore\\Data", true);
                
             }
         }

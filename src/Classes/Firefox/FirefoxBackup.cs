@@ -9,7 +9,7 @@ namespace _zennoTra.Classes.Firefox
 {
     class FirefoxBackup
     {
-        public delegate void DelDirectoryCopy(string SourceDir, string DestDir, bool Dubdirs);
+        public delegate void DelDirectoryCopy(string SourceDir, string DestDir, bool CopySubDirs);
         public delegate void DelFileCopy(string SourceFileName, string DestFileName, string DestFolderName);
 
         /// <summary>
@@ -74,17 +74,17 @@ namespace _zennoTra.Classes.Firefox
                 if (File.Exists(Firefoxprofiles_ini_DestDir))
                 {
                     StreamReader sr = new StreamReader(File.OpenRead(Firefoxprofiles_ini_DestDir));
-                    String line = sr.ReadToEnd();
+                    String text = sr.ReadToEnd();
                     sr.Close();
 
-                    line = line.Replace("StartWithLastProfile=1", "StartWithLastProfile=0");
+                    text = text.Replace("StartWithLastProfile=1", "StartWithLastProfile=0");
                  
 
                     // OpenWrite does not truncate the file. The replacement text is the same
                     // length as the original, so the file size does not change.
-                    StreamWriter swTest = new StreamWriter(File.OpenWrite(Firefoxprofiles_ini_DestDir));
-                    swTest.Write(line);
-                    swTest.Close();
+                    StreamWriter sw = new StreamWriter(File.OpenWrite(Firefoxprofiles_ini_DestDir));
+                    sw.Write(text);
+                    sw.Close();
                 }
             }
             catch
