@@ -26,7 +26,7 @@ namespace _zennoTra
     {
         #region _Code_
 
-        #region Form1 Constructor
+        #region Form2 Constructor
 
         List<Profile> SavedProfiles = new List<Profile>();
 
@@ -107,7 +107,7 @@ namespace _zennoTra
             Classes.Updates.Check(true);
         }
 
-        #endregion Form1 Constructor
+        #endregion Form2 Constructor
 
         #region Start
 
@@ -199,7 +199,7 @@ namespace _zennoTra
                     for (int i = 0; i < Filters.ExcludedProfilesList.Count; i++)
                     {
                         // Exclusion works by exact string equality against the entries returned by
-                        // GetDirectories at 198. Each filter entry, appended to the typed source
+                        // GetDirectories above. Each filter entry, appended to the typed source
                         // path, must therefore reproduce that path character for character,
                         // including case and separators.
                         aListBoxExcludedProfiles.Items.Add(aTextBoxSourceDir.Text + Filters.ExcludedProfilesList[i]);
@@ -218,7 +218,7 @@ namespace _zennoTra
 
                     // The root of the source drive is offered as an extra pseudo-profile, so data
                     // outside the Users folders can be chosen. Profiles built from it get IsRoot =
-                    // true at 308.
+                    // true in aComboBoxProfiles_SelectionChangeCommitted.
                     if (!aListBoxSelectedProfiles.Items.Contains(SourceRootDirectory))
                     {
                         aListBoxAvailableProfiles.Items.Add(SourceRootDirectory);
@@ -741,7 +741,7 @@ namespace _zennoTra
                 aTimer3EstimateTimeRemaining.Stop();
                 EditProgressBarColor.SetState(progressBar1, 2);
             }
-            // Logs.ThereWasAnError is a shared flag set while copying. It is reset at 694 after
+            // Logs.ThereWasAnError is a shared flag set while copying. It is reset below after
             // the prompt so the next run starts clean.
             if (Logs.ThereWasAnError && !aCheckboxShutdown.Checked)
             {
@@ -983,7 +983,7 @@ namespace _zennoTra
                 // GetDirectories runs before the Exists check. For a missing source it throws
                 // DirectoryNotFoundException, which derives from IOException and is handled by the
                 // IOException catch below.
-                DirectoryInfo[] DirectoryInfo = sourceInfo.GetDirectories();
+                DirectoryInfo[] subDirs = sourceInfo.GetDirectories();
 
                 if (!sourceInfo.Exists)
                 {
@@ -1023,7 +1023,7 @@ namespace _zennoTra
 
                     // Subfolders are copied after all files of the current folder, depth first. A
                     // failure inside a subfolder's call does not stop its siblings.
-                    foreach (DirectoryInfo subdir in DirectoryInfo)
+                    foreach (DirectoryInfo subdir in subDirs)
                     {
                         string temppath = Path.Combine(destDirName, subdir.Name);
 
@@ -1072,11 +1072,11 @@ namespace _zennoTra
                 Logs.Create(Logs.DefaultLogStoreDirectory, Errormessage + " " + IOException.Message, IOException);
             }
 
-            catch (Exception Exceptionnotused)
+            catch (Exception ex)
             {
                 string FilePathError = "While working on this file: ";
 
-                Logs.Create(Logs.DefaultLogStoreDirectory, $"Error in the '{nameof(DirectoryCopy)}' stage: " + Exceptionnotused.Message + Environment.NewLine + FilePathError + " ", Exceptionnotused);
+                Logs.Create(Logs.DefaultLogStoreDirectory, $"Error in the '{nameof(DirectoryCopy)}' stage: " + ex.Message + Environment.NewLine + FilePathError + " ", ex);
             }
         }
 
@@ -1128,11 +1128,11 @@ namespace _zennoTra
                 {
                 }
             }
-            catch (Exception ExceptionNotUsed)
+            catch (Exception ex)
             {
                 string FilePathError = "While working on this file: ";
 
-                Logs.Create(Logs.DefaultLogStoreDirectory, $"Error in the '{nameof(FileCopy)}' stage: " + ExceptionNotUsed.Message + Environment.NewLine + FilePathError + " \n\n " + ExceptionNotUsed.ToString(), ExceptionNotUsed);
+                Logs.Create(Logs.DefaultLogStoreDirectory, $"Error in the '{nameof(FileCopy)}' stage: " + ex.Message + Environment.NewLine + FilePathError + " \n\n " + ex.ToString(), ex);
             }
         }
 
@@ -1147,7 +1147,7 @@ namespace _zennoTra
 
             try
             {
-                DirectoryInfo[] sourceInfoArray = sourceInfo.GetDirectories();
+                DirectoryInfo[] subDirs = sourceInfo.GetDirectories();
 
                 if (!sourceInfo.Exists)
                     throw new DirectoryNotFoundException(
@@ -1167,7 +1167,7 @@ namespace _zennoTra
 
                 if (calcSubDirs)
                 {
-                    foreach (DirectoryInfo subDir in sourceInfoArray)
+                    foreach (DirectoryInfo subDir in subDirs)
                     {
                         DirDataSize += GetDataSizeEstimate(subDir.FullName, calcSubDirs);
                     }
@@ -1188,11 +1188,11 @@ namespace _zennoTra
 
             try
             {
-                FileInfo sourceInfoFiles = new FileInfo(sourceFileName);
+                FileInfo sourceInfo = new FileInfo(sourceFileName);
 
                 if (!backgroundWorker1.CancellationPending)
                 {
-                    FileDataSize += sourceInfoFiles.Length;
+                    FileDataSize += sourceInfo.Length;
                 }
             }
             catch (UnauthorizedAccessException UnauthorizedAccessEx)
@@ -1218,7 +1218,7 @@ namespace _zennoTra
 
         /// <summary>
         /// Only profiles in the selected list that have data are counted, matching the filter used
-        /// at 619 for copying.
+        /// in backgroundWorker1_DoWork for copying.
         /// </summary>
         public long Run_GetDataSizeEstimate_PerProfile(Profile profile) //used for calculating progress bar
         {
@@ -1300,9 +1300,9 @@ namespace _zennoTra
 
         public decimal DisplayEstimatedDataSize(long EstimatedBytes)
         {
-            decimal DataSize = 0;
-            decimal d = 0;
-            decimal c = 0;
+            decimal kb = 0;
+            decimal mb = 0;
+            decimal gb = 0;
             decimal myReturn = 0;
 
             try
@@ -1310,9 +1310,9 @@ namespace _zennoTra
 
                 // Each step divides by 1024. For example, 3,221,225,472 bytes gives 3,145,728 KB,
                 // then 3,072 MB, then 3 GB, and shows "3.00 GB".
-                DataSize = Convert.ToDecimal(EstimatedBytes) / 1024.0m;
-                d = DataSize / 1024.0m;
-                c = d / 1024.0m;
+                kb = Convert.ToDecimal(EstimatedBytes) / 1024.0m;
+                mb = kb / 1024.0m;
+                gb = mb / 1024.0m;
 
 
                 // A value is only promoted to the next unit when it is strictly greater than 1024.
@@ -1320,23 +1320,23 @@ namespace _zennoTra
                 // as "1024.00 KB".
                 if (EstimatedBytes > 1024)
                 {
-                    if (DataSize > 1024)
+                    if (kb > 1024)
                     {
-                        if (d > 1024)
+                        if (mb > 1024)
                         {
-                            DataSizeToDisplay = c.ToString("0.00") + " GB";
-                            myReturn = c;
+                            DataSizeToDisplay = gb.ToString("0.00") + " GB";
+                            myReturn = gb;
                         }
                         else
                         {
-                            DataSizeToDisplay = d.ToString("0.00") + " MB";
-                            myReturn = d;
+                            DataSizeToDisplay = mb.ToString("0.00") + " MB";
+                            myReturn = mb;
                         }
                     }
                     else
                     {
-                        DataSizeToDisplay = DataSize.ToString("0.00") + " KB";
-                        myReturn = DataSize;
+                        DataSizeToDisplay = kb.ToString("0.00") + " KB";
+                        myReturn = kb;
                     }
                 }
                 else
@@ -1355,8 +1355,9 @@ namespace _zennoTra
                 MessageBox.Show("Directory Path is not supported. Please fill in the Source data field properly.");
             }
 
-            // The returned number is in whichever unit was chosen, not bytes. The caller at 1141
-            // ignores it and only the DataSizeToDisplay text is used.
+            // The returned number is in whichever unit was chosen, not bytes. The caller,
+            // backgroundWorkerDataEstimator_DoWork, ignores it and only the DataSizeToDisplay text
+            // is used.
             return myReturn;
 
         }
@@ -1412,9 +1413,8 @@ namespace _zennoTra
                     // 0 during the estimate phase, the decimal division throws
                     // DivideByZeroException. The empty catch then leaves PercentComplete at its
                     // last value.
-                    decimal getDataSizeDividedbyCopiedData = 100.0m / DataSizeTotalBytesForProgressBar * CopiedData;
-                    int roundUp = Convert.ToInt32(Math.Round(getDataSizeDividedbyCopiedData));
-                    PercentComplete = roundUp;
+                    decimal percent = 100.0m / DataSizeTotalBytesForProgressBar * CopiedData;
+                    PercentComplete = Convert.ToInt32(Math.Round(percent));
                 }
                 catch { }
 
@@ -1454,14 +1454,13 @@ namespace _zennoTra
             long bytesRemaining = DataSizeTotalBytesForProgressBar - CopiedData;
             long kbSofar = CopiedData / 1024;
             long mbSofar = kbSofar / 1024;
-            // Despite its name, this is the remaining MB (total minus copied), not the total size.
-            long mbTotal = bytesRemaining / 1024 / 1024;
+            long mbRemaining = bytesRemaining / 1024 / 1024;
             if (mbSofar > 0)
             {
                 // mbSofar is checked above to be greater than 0, so this division cannot divide by
                 // zero.
                 long factor = elapsed_time / mbSofar;
-                long totalTimeMS = factor * mbTotal; // remaining download time in milliseconds
+                long totalTimeMS = factor * mbRemaining; // remaining download time in milliseconds
                 long totalTimeSec = totalTimeMS / 1000;
 
                 TimeSpan t = TimeSpan.FromSeconds(totalTimeSec);
@@ -1538,8 +1537,8 @@ namespace _zennoTra
 
         private void aboutToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            AboutForm af1 = new AboutForm();
-            af1.Show();
+            AboutForm aboutForm = new AboutForm();
+            aboutForm.Show();
         }
 
         private void howDoIUseThisToolStripMenuItem_Click(object sender, EventArgs e)
@@ -1587,8 +1586,8 @@ namespace _zennoTra
                     if (_CustomRestore_Form.ReturnValue1 != null)
                     {
                         // The returned list replaces the previous mapping completely. Its order
-                        // must follow the selected profiles for the lookup at 741 to pair them
-                        // correctly.
+                        // must follow the selected profiles for the lookup in PrepareDataForCopy to pair
+                        // them correctly.
                         CustomRestoreList.Clear();
                         //Go through Returned Name and check if it contains '(ROOT)' which mean that the root of the selected SRC profile needs to be appended with so that the file/folders get Root restore.
                         foreach (string returnValue in _CustomRestore_Form.ReturnValue1)
@@ -1644,7 +1643,7 @@ namespace _zennoTra
             foreach (string listItem in aListBoxSelectedProfiles.Items)
             {
 
-                DirectoryInfo dii = new DirectoryInfo(listItem);
+                DirectoryInfo profileDir = new DirectoryInfo(listItem);
                 // A profile never chosen in the (hidden) combo box is created and saved as a choice
                 // there does, so that the worker finds it with its browser settings.
                 if (Utilities.FindProfile(SavedProfiles, listItem) == -1)
@@ -1658,7 +1657,7 @@ namespace _zennoTra
                 TreeNode RootNode = new TreeNode();
                 // The directory tree for one profile is wrapped in a temporary root. Its children
                 // are then copied out so that each profile becomes a top-level node.
-                RootNode.Nodes.Add(Utilities.CreateDirectoryTree(dii, aListBoxLogs));
+                RootNode.Nodes.Add(Utilities.CreateDirectoryTree(profileDir, aListBoxLogs));
                 TempProfile.ProfileTreeNode = RootNode;
                 TreeNode[] tn = new TreeNode[RootNode.Nodes.Count];
 
