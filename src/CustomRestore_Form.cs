@@ -96,33 +96,33 @@ public class CustomRestore_Form : Form
         InitializeComponent();
         Form2_aTextBoxBackupDir = BackupDestination;
         aListBoxDestinationProfiles.Items.Clear();
-        foreach (var selectedProfiles in SelectedProfilesList)
-            if (selectedProfiles.Length == 2)
+        foreach (var selectedProfile in SelectedProfilesList)
+            if (selectedProfile.Length == 2)
             {
-                aListBoxSourceProfiles.Items.Add(selectedProfiles + " (Root)");
-                PassedInSelectedProfilesList.Add(selectedProfiles + " (Root)");
+                aListBoxSourceProfiles.Items.Add(selectedProfile + " (Root)");
+                PassedInSelectedProfilesList.Add(selectedProfile + " (Root)");
                 aListBoxDestinationProfiles.Items.Add(Form2_aTextBoxBackupDir + " (Root)");
                 ContainsRoot = true;
             }
-            else if (selectedProfiles.Contains(SourceDirectory))
+            else if (selectedProfile.Contains(SourceDirectory))
             {
-                aListBoxSourceProfiles.Items.Add(selectedProfiles.Replace(SourceDirectory + "\\", ""));
-                PassedInSelectedProfilesList.Add(selectedProfiles.Replace(SourceDirectory + "\\", ""));
+                aListBoxSourceProfiles.Items.Add(selectedProfile.Replace(SourceDirectory + "\\", ""));
+                PassedInSelectedProfilesList.Add(selectedProfile.Replace(SourceDirectory + "\\", ""));
             }
 
         if (CustomRestoreList != null)
-            foreach (var customRestoreList in CustomRestoreList)
+            foreach (var customDestination in CustomRestoreList)
             {
                 // A bare two-character entry ending in ':' is skipped, so a drive root carried in
                 // CustomRestoreList never becomes a destination entry.
-                if (customRestoreList.Length == 2 && customRestoreList[1] == ':')
+                if (customDestination.Length == 2 && customDestination[1] == ':')
                     continue;
                 // The entry is added with BackupDestination plus "\Users\" stripped. Only entries
                 // containing BackupDestination are considered, and an entry whose " (Root)" form
                 // is already listed is skipped.
-                if (customRestoreList.Contains(BackupDestination) &&
-                    !Utilities_ListBox.Contains(customRestoreList + " (Root)", aListBoxDestinationProfiles))
-                    aListBoxDestinationProfiles.Items.Add(customRestoreList.Replace(BackupDestination + "\\Users\\",
+                if (customDestination.Contains(BackupDestination) &&
+                    !Utilities_ListBox.Contains(customDestination + " (Root)", aListBoxDestinationProfiles))
+                    aListBoxDestinationProfiles.Items.Add(customDestination.Replace(BackupDestination + "\\Users\\",
                         ""));
             }
 
@@ -204,15 +204,15 @@ public class CustomRestore_Form : Form
     private void aButtonRestoreProfileUp_Click(object sender, EventArgs e)
     {
         var index = aListBoxDestinationProfiles.SelectedIndex;
-        var num = 0;
+        var firstMovableIndex = 0;
         var selectedItem = aListBoxDestinationProfiles.SelectedItem;
         try
         {
             // With a root entry present, the top movable slot is 1, so an item at index 1 cannot
             // move above the root. With no selection the index is -1, which fails the test.
             if (ContainsRoot)
-                num = 1;
-            if (index > num)
+                firstMovableIndex = 1;
+            if (index > firstMovableIndex)
             {
                 aListBoxDestinationProfiles.Items.RemoveAt(index);
                 aListBoxDestinationProfiles.Items.Insert(index - 1, selectedItem);
@@ -228,14 +228,14 @@ public class CustomRestore_Form : Form
     {
         var selectedIndex = aListBoxDestinationProfiles.SelectedIndex;
         var selectedItem = aListBoxDestinationProfiles.SelectedItem;
-        var num = aListBoxDestinationProfiles.Items.Count - 1;
+        var lastIndex = aListBoxDestinationProfiles.Items.Count - 1;
         try
         {
             // The root entry at index 0 stays pinned. With no selection, index -1 differs from the
             // last index, so RemoveAt throws and the empty catch swallows the error.
             if (ContainsRoot && selectedIndex == 0)
                 return;
-            if (selectedIndex != num)
+            if (selectedIndex != lastIndex)
             {
                 aListBoxDestinationProfiles.Items.RemoveAt(selectedIndex);
                 aListBoxDestinationProfiles.Items.Insert(selectedIndex + 1, selectedItem);
@@ -327,8 +327,8 @@ public class CustomRestore_Form : Form
         var selectedItem = e.Data.GetData(DataFormats.StringFormat);
         // Keeps hover reordering away from index 0 when a root exists. IndexFromPoint returns -1
         // over empty space, which this test also rejects.
-        var num = ContainsRoot ? 1 : 0;
-        if (index < num || index >= aListBoxDestinationProfiles.Items.Count + 1 ||
+        var firstMovableIndex = ContainsRoot ? 1 : 0;
+        if (index < firstMovableIndex || index >= aListBoxDestinationProfiles.Items.Count + 1 ||
             !aListBoxDestinationProfiles.Items.Contains(selectedItem))
             return;
         aListBoxDestinationProfiles.Items.Remove(selectedItem);
@@ -339,13 +339,13 @@ public class CustomRestore_Form : Form
     private void aListBoxDestinationProfiles_DragDrop(object sender, DragEventArgs e)
     {
         var point = aListBoxDestinationProfiles.PointToClient(new Point(e.X, e.Y));
-        var num = aListBoxDestinationProfiles.IndexFromPoint(point);
+        var dropIndex = aListBoxDestinationProfiles.IndexFromPoint(point);
         // When a root exists, a drop on the root row or on empty space sends the item to the end.
         // Without a root, a drop on empty space targets the last index.
-        if (num <= 0 && ContainsRoot)
-            num = aListBoxDestinationProfiles.Items.Count;
-        else if (num == -1)
-            num = aListBoxDestinationProfiles.Items.Count > 0 ? aListBoxDestinationProfiles.Items.Count - 1 : 0;
+        if (dropIndex <= 0 && ContainsRoot)
+            dropIndex = aListBoxDestinationProfiles.Items.Count;
+        else if (dropIndex == -1)
+            dropIndex = aListBoxDestinationProfiles.Items.Count > 0 ? aListBoxDestinationProfiles.Items.Count - 1 : 0;
         // The dragged data is already in this list, so this is a reorder rather than a transfer.
         if (aListBoxDestinationProfiles.Items.Contains(e.Data.GetData(DataFormats.StringFormat)))
         {
@@ -354,22 +354,22 @@ public class CustomRestore_Form : Form
             try
             {
                 aListBoxDestinationProfiles.Items.Remove(selectedItem);
-                aListBoxDestinationProfiles.Items.Insert(num, selectedItem);
+                aListBoxDestinationProfiles.Items.Insert(dropIndex, selectedItem);
                 return;
             }
             catch (ArgumentOutOfRangeException)
             {
                 aListBoxDestinationProfiles.Items.Remove(selectedItem);
-                aListBoxDestinationProfiles.Items.Insert(num - 1, selectedItem);
+                aListBoxDestinationProfiles.Items.Insert(dropIndex - 1, selectedItem);
                 return;
             }
         }
 
         // The drop came from the available list, so its selected item moves across to the
         // destination list.
-        var selectedItem2 = aListBoxAvailableProfiles.SelectedItem;
-        aListBoxAvailableProfiles.Items.Remove(selectedItem2);
-        aListBoxDestinationProfiles.Items.Insert(num, selectedItem2);
+        var availableItem = aListBoxAvailableProfiles.SelectedItem;
+        aListBoxAvailableProfiles.Items.Remove(availableItem);
+        aListBoxDestinationProfiles.Items.Insert(dropIndex, availableItem);
     }
 
     private void aListBoxDestinationProfiles_DragLeave(object sender, EventArgs e)
@@ -408,8 +408,8 @@ public class CustomRestore_Form : Form
         var point = aListBoxAvailableProfiles.PointToClient(new Point(e.X, e.Y));
         var index = aListBoxAvailableProfiles.IndexFromPoint(point);
         var selectedItem = e.Data.GetData(DataFormats.StringFormat);
-        var num = ContainsRoot ? 1 : 0;
-        if (index < num || index >= aListBoxAvailableProfiles.Items.Count + 1 ||
+        var firstMovableIndex = ContainsRoot ? 1 : 0;
+        if (index < firstMovableIndex || index >= aListBoxAvailableProfiles.Items.Count + 1 ||
             !aListBoxAvailableProfiles.Items.Contains(selectedItem))
             return;
         aListBoxAvailableProfiles.Items.Remove(selectedItem);
@@ -420,25 +420,25 @@ public class CustomRestore_Form : Form
     private void aListBoxAvailableProfiles_DragDrop(object sender, DragEventArgs e)
     {
         var point = aListBoxAvailableProfiles.PointToClient(new Point(e.X, e.Y));
-        var num = aListBoxAvailableProfiles.IndexFromPoint(point);
+        var dropIndex = aListBoxAvailableProfiles.IndexFromPoint(point);
         // A drop on empty space or on the first row lands at index 1 when a root exists, otherwise
         // at index 0; never past the end of the list.
-        if (num == -1 || num == 0)
-            num = ContainsRoot ? 1 : 0;
+        if (dropIndex == -1 || dropIndex == 0)
+            dropIndex = ContainsRoot ? 1 : 0;
         if (aListBoxAvailableProfiles.Items.Contains(e.Data.GetData(DataFormats.StringFormat)))
         {
             var selectedItem = aListBoxAvailableProfiles.SelectedItem;
             if (!selectedItem.ToString().Contains("(Root)"))
             {
                 aListBoxAvailableProfiles.Items.Remove(selectedItem);
-                aListBoxAvailableProfiles.Items.Insert(Math.Min(num, aListBoxAvailableProfiles.Items.Count), selectedItem);
+                aListBoxAvailableProfiles.Items.Insert(Math.Min(dropIndex, aListBoxAvailableProfiles.Items.Count), selectedItem);
             }
         }
         else
         {
-            var selectedItem2 = aListBoxDestinationProfiles.SelectedItem;
-            aListBoxDestinationProfiles.Items.Remove(selectedItem2);
-            aListBoxAvailableProfiles.Items.Insert(Math.Min(num, aListBoxAvailableProfiles.Items.Count), selectedItem2);
+            var destinationItem = aListBoxDestinationProfiles.SelectedItem;
+            aListBoxDestinationProfiles.Items.Remove(destinationItem);
+            aListBoxAvailableProfiles.Items.Insert(Math.Min(dropIndex, aListBoxAvailableProfiles.Items.Count), destinationItem);
         }
     }
 
