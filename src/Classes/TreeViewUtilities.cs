@@ -16,7 +16,7 @@ namespace _zennoTra.Classes
             {
                 DirectoryInfo profileDir = new DirectoryInfo(profile);
 
-                TreeNode[] directories2;
+                TreeNode[] directories;
                 Profile creatingProfile = new Profile();
                 foreach (Profile savedProfile in savedProfiles)
                 {
@@ -28,9 +28,9 @@ namespace _zennoTra.Classes
                 creatingProfile.ProfileTreeNode.Nodes.Add(Utilities.CreateDirectoryTree(profileDir, Logs)); //trust the source and not the list<profile>
 
                 // Nodes are copied to an array because AddRange takes an array, not a collection.
-                directories2 = new TreeNode[creatingProfile.ProfileTreeNode.Nodes.Count];
-                creatingProfile.ProfileTreeNode.Nodes.CopyTo(directories2, 0);
-                treeViewDisplay.Nodes.AddRange(directories2); //display in GUI
+                directories = new TreeNode[creatingProfile.ProfileTreeNode.Nodes.Count];
+                creatingProfile.ProfileTreeNode.Nodes.CopyTo(directories, 0);
+                treeViewDisplay.Nodes.AddRange(directories); //display in GUI
 
             }
         }

@@ -18,7 +18,7 @@ namespace _zennoTra.Classes
             {
                 if (aListBoxSource.SelectedItem == null) return;
                 foreach (int i in aListBoxSource.SelectedIndices)
-                    selectedItemsindex.Add(Convert.ToInt32(i));
+                    selectedItemsindex.Add(i);
                 // Removing from the highest index first keeps lower indices valid: with 1 and 3
                 // selected, removing 3 first leaves item 1 in place.
                 selectedItemsindex.Reverse();
